@@ -1,6 +1,5 @@
 // Does the Unity host's part: builds the scene, calls Start, then runs a frame a line of standard
-// input: keys held (W A S D Space LeftShift Mouse1), X=n Y=n for the mouse axes, Hit=Box or
-// Hit=Ground for a collision.
+// input, in the form that README.md gives.
 using System;
 using UnityEngine;
 
@@ -29,7 +28,7 @@ public static class Program {
 					Input.held.Add(word);
 				}
 			}
-			Time.time += 1 / 60f;
+			Time.time += Time.deltaTime;
 			coordinator.SendMessage("Update");
 			Console.WriteLine($"sun {sun.transform.forward} player {player.transform.position} force {body.force} look {head.transform.forward}");
 		}

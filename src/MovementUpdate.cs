@@ -9,7 +9,7 @@ public class MovementUpdate : MonoBehaviour {
 	public const float mouseSpeed = 3.0f;
 	public const float moveSpeed = .8f;
 	public const float jumpTime = .1f;
-	public const float jumpSpeed = .45f;
+	public const float jumpSpeed = 27f;
 	public const float up = .01f;
 	public GameObject player;
 	public GameObject head;
@@ -66,8 +66,8 @@ public class MovementUpdate : MonoBehaviour {
 			if(Time.time > jumpStart + jumpTime){
 				jumping = false;
 			}
-			// Still lifts 0.45 units on the frame that ends the jump.
-			player.transform.position += new Vector3(0, jumpSpeed, 0);
+			// Still lifts on the frame that ends the jump.
+			player.transform.position += new Vector3(0, jumpSpeed * Time.deltaTime, 0);
 		}
 
 		float mouseX = Input.GetAxis("Mouse X")*mouseSpeed;

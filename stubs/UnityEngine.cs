@@ -1,5 +1,5 @@
 // A plain stand-in for the Unity engine, no physics, no rendering: only the members that the
-// scripts and example/ use. Rotations hand on to System.Numerics.
+// scripts and example/ use.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -53,7 +53,6 @@ namespace UnityEngine {
 	public class BoxCollider : Collider { }
 	public class Collision { public Collider collider; }
 
-	// Keys and buttons held (W, Mouse1), as the host sets them.
 	public static class Input {
 		public static HashSet<string> held = new HashSet<string>();
 		public static Dictionary<string, float> axes = new Dictionary<string, float>();
@@ -62,5 +61,5 @@ namespace UnityEngine {
 		public static float GetAxis(string name) => axes.GetValueOrDefault(name);
 	}
 
-	public static class Time { public static float time; }
+	public static class Time { public static float time, deltaTime = 1 / 60f; }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 public class Tests {
@@ -36,6 +37,10 @@ public class Tests {
 	[Fact]
 	public void jumpingOnlyFromTheGround() {
 		Assert.Contains("player (0.0000, 3.6000, 0.0000) force (0.0000, 0.0000,", run("Space\n\n\n\n\n\n\n\nSpace W")[8]);
+		Time.deltaTime = 1 / 120f;
+		string jump = run("Space\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n")[14];
+		Time.deltaTime = 1 / 60f;
+		Assert.Contains("player (0.0000, 3.1500,", jump);
 	}
 
 	[Fact]
