@@ -52,7 +52,7 @@ public class MovementUpdate : MonoBehaviour {
 			
 		}
 		if (Input.GetKey(KeyCode.D)) {
-			player.transform.position += head.transform.right * (1f) * moveSpeed;
+			player.transform.position += head.transform.right * moveSpeed;
 		}
 		if (Input.GetKey(KeyCode.Space) && canJump) {
 			//Check time since jump to prevent sticking issues
